@@ -1,0 +1,8 @@
+namespace Zalvotia.Ics.Helmet.Enums
+{
+    public enum HelmetClientType
+    {
+        Helmet,
+        Forklift
+    }
+}
