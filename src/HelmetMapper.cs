@@ -1,8 +1,11 @@
+using System.Linq;
 using Riok.Mapperly.Abstractions;
 using Zalvotia.Ics.Helmet.Areas;
 using Zalvotia.Ics.Helmet.Areas.Dtos;
 using Zalvotia.Ics.Helmet.Clients;
 using Zalvotia.Ics.Helmet.Clients.Dtos;
+using Zalvotia.Ics.Helmet.Records;
+using Zalvotia.Ics.Helmet.Records.Dtos;
 
 namespace Zalvotia.Ics.Helmet
 {
@@ -19,5 +22,13 @@ namespace Zalvotia.Ics.Helmet
 
         public partial HelmetClientSettingDto Map(HelmetClientSetting source);
         public partial void Map(CreateUpdateHelmetClientSettingDto source, HelmetClientSetting target);
+
+        public partial HelmetClientDto Map(HelmetClient source);
+        public partial void Map(CreateUpdateHelmetClientDto source, HelmetClient target);
+
+        public partial HelmetClientOnlineDayDto Map(HelmetClientOnlineDay source);
+
+        public partial HelmetRecordDto Map(HelmetRecord source);
+        public partial IQueryable<HelmetLngLatDto> Map(IQueryable<HelmetRecord> source);
     }
 }
