@@ -36,10 +36,6 @@ namespace Volo.Abp.Application.Dtos
     {
         public IReadOnlyList<T> Items { get; set; }
 
-        public ListResultDto()
-        {
-        }
-
         public ListResultDto(IReadOnlyList<T> items)
         {
             Items = items;
@@ -49,10 +45,6 @@ namespace Volo.Abp.Application.Dtos
     public class PagedResultDto<T> : ListResultDto<T>
     {
         public long TotalCount { get; set; }
-
-        public PagedResultDto()
-        {
-        }
 
         public PagedResultDto(long totalCount, IReadOnlyList<T> items) : base(items)
         {

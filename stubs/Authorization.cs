@@ -104,7 +104,6 @@ namespace Volo.Abp.Authorization.Permissions
             ISimpleStateCheckerManager<PermissionDefinition> stateCheckerManager)
         {
             _stateCheckerManager = stateCheckerManager;
-            providers = providers.ToList();
             foreach (var provider in providers)
             {
                 provider.Define(this);
